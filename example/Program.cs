@@ -26,10 +26,11 @@ namespace MIROLIX.NTF.Entities.Example
                 db.NTFSchedule.Add(new NTFSchedule { IdSchedule = id, IdAlertDefinition = id, ScheduleFrequencyType = "Daily", ScheduleFrequencyOnceAt = "08:00" });
             }
             db.SaveChanges();
+            var schedules = db.NTFSchedule.ToList();
             foreach (var definition in db.NTFAlertDefinition.OrderBy(d => d.InsertDateTime).ToList())
             {
                 Console.WriteLine(definition.Name);
-                foreach (var schedule in db.NTFSchedule.Where(s => s.IdAlertDefinition == definition.IdAlertDefinition).ToList())
+                foreach (var schedule in schedules.Where(s => s.IdAlertDefinition == definition.IdAlertDefinition))
                 {
                     Console.WriteLine($"    {schedule.ScheduleFrequencyType} at {schedule.ScheduleFrequencyOnceAt}");
                 }

@@ -15,7 +15,8 @@ namespace MIROLIX.NTF.Entities.Tests
         {
             DbProviderFactories.RegisterFactory("System.Data.SQLite", SQLiteFactory.Instance);
             File.Delete("ntf.db");
-            Save().Database.ExecuteSqlCommand(File.ReadAllText("NTFModel.sql"));
+            using var db = new NTFEntities1();
+            db.Database.ExecuteSqlCommand(File.ReadAllText("NTFModel.sql"));
         }
 
         static NTFEntities1 Save(params object[] records)
@@ -58,7 +59,7 @@ namespace MIROLIX.NTF.Entities.Tests
             using var change = Save(new NTFBarMessage { IdBarMessage = "b" }, new NTFBarRecipients { IdBarRecipient = "r", IdBarMessage = "b", ShowedStatus = 1 });
             change.NTFBarRecipients.Find("r").ReadedStatus = 2;
             change.SaveChanges();
-            using var db = Save();
+            using var db = new NTFEntities1();
             Assert.NotNull(db.NTFBarMessage.Find("b"));
             var state = db.NTFBarRecipients.Single(r => r.IdBarMessage == "b");
             Assert.Equal(new[] { 1, 2, 0 }, new[] { state.ShowedStatus, state.ReadedStatus, state.DiscardedStatus });
