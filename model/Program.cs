@@ -1,6 +1,5 @@
 namespace MIROLIX.NTF.Entities
 {
-    using System;
     using System.Data.Common;
     using System.Data.Entity;
     using System.Data.Entity.Core.Common;
@@ -20,7 +19,7 @@ namespace MIROLIX.NTF.Entities
         public static void Main(string[] args)
         {
             DbProviderFactories.RegisterFactory("System.Data.SQLite", SQLiteFactory.Instance);
-            var services = (DbProviderServices)((IServiceProvider)SQLiteProviderFactory.Instance).GetService(typeof(DbProviderServices));
+            var services = (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices));
             DbConfiguration.Loaded += (sender, e) => e.AddDependencyResolver(new SingletonDependencyResolver<DbProviderServices>(services, "System.Data.SQLite"), true);
             var builder = new DbModelBuilder();
             builder.Conventions.Remove<PluralizingTableNameConvention>();
